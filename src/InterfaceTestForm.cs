@@ -339,7 +339,7 @@ namespace TalsaNex
                         if (test.AbortOnError && !goodResponse)
                         {
                             pass = false;
-                            TestFailure failure = new TestFailure { Command = command, ExpectedResponse = expectedResponse, ActualResponse = response, ResponseMs = responseTimeMs, LineNumber = row + 1, TestNumber = testLoop + 1, Timestamp = DateTime.Now, Duration = testDurationTimer.Elapsed };
+                            TestFailure failure = new TestFailure { Command = command, ExpectedResponse = expectedResponse, ActualResponse = response, ResponseMs = responseTimeMs, LineNumber = row, TestNumber = testLoop + 1, Timestamp = DateTime.Now, Duration = testDurationTimer.Elapsed };
                             testFailures.Add(failure);
                             // This ends only the current pass. The outer loop goes on to the next
                             // repeat unless a stop was requested.
@@ -389,6 +389,8 @@ namespace TalsaNex
                 if (row == -1)
                 {
                     testRunning = false;
+                    lblTestsPassed.Text = string.Format("Tests passed: {0}", passedTests);
+                    lblTestsFailed.Text = string.Format("Tests failed: {0}", failedTests);
                     btnRunTest.Text = "Run Test";
                     btnRunTest.BackColor = System.Drawing.SystemColors.Control;
                     EnableControls(true);
