@@ -216,6 +216,7 @@ namespace TalsaNex
             this.ledWarmupStatus = new TalsaNex.RoundButton();
             this.ledInterlockStatus = new TalsaNex.RoundButton();
             this.ledErrorStatus = new TalsaNex.RoundButton();
+            this.toolTip = new System.Windows.Forms.ToolTip();
             this.menuStrip.SuspendLayout();
             ((System.ComponentModel.ISupportInitialize)(this.upDownSetKv)).BeginInit();
             ((System.ComponentModel.ISupportInitialize)(this.upDownSetUa)).BeginInit();
@@ -383,38 +384,43 @@ namespace TalsaNex
             this.btnXRaysOff.UseVisualStyleBackColor = false;
             this.btnXRaysOff.Click += new System.EventHandler(this.XRaysOff_Click);
             // 
-            // ledXRayStatus, ledWarmupStatus, ledInterlockStatus, ledErrorStatus
+            // ledXRayStatus, ledWarmupStatus, ledInterlockStatus, ledErrorStatus, named by their
+            // tool tips
             // 
             this.ledXRayStatus.BackColor = System.Drawing.SystemColors.ControlDark;
             this.ledXRayStatus.Enabled = false;
-            this.ledXRayStatus.Location = new System.Drawing.Point(246, 30);
+            this.ledXRayStatus.Location = new System.Drawing.Point(246, 28);
             this.ledXRayStatus.Name = "ledXRayStatus";
-            this.ledXRayStatus.Size = new System.Drawing.Size(32, 32);
+            this.ledXRayStatus.Size = new System.Drawing.Size(30, 30);
             this.ledXRayStatus.UseVisualStyleBackColor = false;
             this.ledWarmupStatus.BackColor = System.Drawing.SystemColors.ControlDark;
             this.ledWarmupStatus.Enabled = false;
-            this.ledWarmupStatus.Location = new System.Drawing.Point(246, 64);
+            this.ledWarmupStatus.Location = new System.Drawing.Point(246, 57);
             this.ledWarmupStatus.Name = "ledWarmupStatus";
-            this.ledWarmupStatus.Size = new System.Drawing.Size(32, 32);
+            this.ledWarmupStatus.Size = new System.Drawing.Size(30, 30);
             this.ledWarmupStatus.UseVisualStyleBackColor = false;
             this.ledInterlockStatus.BackColor = System.Drawing.SystemColors.ControlDark;
             this.ledInterlockStatus.Enabled = false;
-            this.ledInterlockStatus.Location = new System.Drawing.Point(246, 98);
+            this.ledInterlockStatus.Location = new System.Drawing.Point(246, 86);
             this.ledInterlockStatus.Name = "ledInterlockStatus";
-            this.ledInterlockStatus.Size = new System.Drawing.Size(32, 32);
+            this.ledInterlockStatus.Size = new System.Drawing.Size(30, 30);
             this.ledInterlockStatus.UseVisualStyleBackColor = false;
             this.ledErrorStatus.BackColor = System.Drawing.SystemColors.ControlDark;
             this.ledErrorStatus.Enabled = false;
-            this.ledErrorStatus.Location = new System.Drawing.Point(204, 98);
+            this.ledErrorStatus.Location = new System.Drawing.Point(246, 115);
             this.ledErrorStatus.Name = "ledErrorStatus";
-            this.ledErrorStatus.Size = new System.Drawing.Size(32, 32);
+            this.ledErrorStatus.Size = new System.Drawing.Size(30, 30);
             this.ledErrorStatus.UseVisualStyleBackColor = false;
+            this.toolTip.SetToolTip(this.ledXRayStatus, "X-Rays On");
+            this.toolTip.SetToolTip(this.ledWarmupStatus, "Warm Up");
+            this.toolTip.SetToolTip(this.ledInterlockStatus, "Interlocks");
+            this.toolTip.SetToolTip(this.ledErrorStatus, "Error");
             // 
             // CompactMainForm
             // 
             this.AutoScaleDimensions = new System.Drawing.SizeF(6F, 13F);
             this.AutoScaleMode = System.Windows.Forms.AutoScaleMode.Font;
-            this.ClientSize = new System.Drawing.Size(290, 140);
+            this.ClientSize = new System.Drawing.Size(290, 150);
             this.Controls.Add(this.ledErrorStatus);
             this.Controls.Add(this.ledInterlockStatus);
             this.Controls.Add(this.ledWarmupStatus);
@@ -468,5 +474,6 @@ namespace TalsaNex
         private RoundButton ledWarmupStatus;
         private RoundButton ledInterlockStatus;
         private RoundButton ledErrorStatus;
+        private ToolTip toolTip;
     }
 }
