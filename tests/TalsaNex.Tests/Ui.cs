@@ -23,11 +23,6 @@ namespace TalsaNex.Tests
             return (T)form.GetType().GetField(field, Members).GetValue(form);
         }
 
-        public static void Set(object form, string field, object value)
-        {
-            form.GetType().GetField(field, Members).SetValue(form, value);
-        }
-
         public static string Text(object form, string control)
         {
             object item = Get<object>(form, control);
