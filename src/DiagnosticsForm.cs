@@ -329,9 +329,8 @@ namespace TalsaNex
         private void Events_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Print event log
-            e.Graphics.DrawString(this.textBoxEventLog.Text,
-                        new Font("Courier New", 12, FontStyle.Regular),
-                        Brushes.Black, 20, 20);
+            using (Font font = new Font("Courier New", 12, FontStyle.Regular))
+                e.Graphics.DrawString(this.textBoxEventLog.Text, font, Brushes.Black, 20, 20);
         }
 
         /// <summary>
@@ -340,9 +339,8 @@ namespace TalsaNex
         private void Diagnostics_PrintPage(object sender, System.Drawing.Printing.PrintPageEventArgs e)
         {
             // Print diagnostics
-            e.Graphics.DrawString(this.textBoxDiagnostics.Text,
-                        new Font("Courier New", 12, FontStyle.Regular),
-                        Brushes.Black, 20, 20);
+            using (Font font = new Font("Courier New", 12, FontStyle.Regular))
+                e.Graphics.DrawString(this.textBoxDiagnostics.Text, font, Brushes.Black, 20, 20);
         }
         #endregion
 

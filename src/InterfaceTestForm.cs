@@ -183,6 +183,27 @@ namespace TalsaNex
                 return;
             }
 
+            // The script is rebuilt from the grid on each run, so edits made since loading take
+            // effect. It is read before the form enters the running state, so a cell that does not
+            // convert throws with the form still idle.
+            interfaceTests.Clear();
+            testFailures.Clear();
+
+            foreach (DataGridViewRow row in dataGridView.Rows)
+            {
+                // The grid's blank new-row line is not part of the script.
+                if (row.IsNewRow)
+                    continue;
+
+                string command = Convert.ToString(row.Cells["Column1"].Value);
+                string response = Convert.ToString(row.Cells["Column2"].Value);
+                bool abortOnError = Convert.ToBoolean(row.Cells["Column6"].Value);
+                int delayMs = Convert.ToInt32(row.Cells["Column5"].Value);
+
+                InterfaceTest it = new InterfaceTest { Command = command, ExpectedResponse = response, DelayMs = delayMs, AbortOnError = abortOnError };
+                interfaceTests.Add(it);
+            }
+
             EnableControls(false);
 
             testRunning = true;
@@ -192,22 +213,6 @@ namespace TalsaNex
 
             btnRunTest.Text = "Stop Test";
             btnRunTest.BackColor = System.Drawing.Color.Red;
-
-            // The script is rebuilt from the grid on each run, so edits made since loading take
-            // effect.
-            interfaceTests.Clear();
-            testFailures.Clear();
-
-            foreach (DataGridViewRow row in dataGridView.Rows)
-            {
-                string command = Convert.ToString(row.Cells["Column1"].Value);
-                string response = Convert.ToString(row.Cells["Column2"].Value);
-                bool abortOnError = Convert.ToBoolean(row.Cells["Column6"].Value);
-                int delayMs = Convert.ToInt32(row.Cells["Column5"].Value);
-
-                InterfaceTest it = new InterfaceTest { Command = command, ExpectedResponse = response, DelayMs = delayMs, AbortOnError = abortOnError };
-                interfaceTests.Add(it);
-            }
 
             // Normal source communication is stopped for the whole run so the main form does not
             // take replies meant for the script. It is restarted only by the -1 progress report.
@@ -226,156 +231,162 @@ namespace TalsaNex
             {
                 BackgroundWorker b = o as BackgroundWorker;
 
-                testLoop = 0;
-                while (testLoop < numTestLoops)
+                try
                 {
-                    int row = 0;
-                    bool pass = true;
-
-                    // The port is cleared before every pass. If that throws, all remaining passes
-                    // are skipped and the run ends straight away.
-                    try
+                    testLoop = 0;
+                    while (testLoop < numTestLoops)
                     {
-                        mainForm.ClearSerialPort();
-                    }
-                    catch (Exception)
-                    {
-                        break;
-                    }
+                        int row = 0;
+                        bool pass = true;
 
-                    foreach (InterfaceTest test in interfaceTests)
-                    {
-                        string command = test.Command;
-                        string expectedResponse = test.ExpectedResponse;
-                        // A trailing "..." marks an expected response that may carry more text
-                        // after the shown prefix; the dots are trimmed off before the compare
-                        // below.
-                        bool allowMoreLines = expectedResponse.EndsWith("...");
-
-                        // The worker spins until the ProgressChanged handler on the UI thread sets
-                        // this flag. At row 0 that handler clears the previous pass's results, so
-                        // the wait keeps the clearing from landing after this pass writes its
-                        // first result.
-                        progressUpdateDone = false;
-                        b.ReportProgress(row++);
-                        do
+                        // The port is cleared before every pass. If that throws, the pass counts as
+                        // failed, all remaining passes are skipped and the run ends straight away.
+                        try
                         {
+                            mainForm.ClearSerialPort();
                         }
-                        while (!progressUpdateDone);
-
-                        response = string.Empty;
-                        responseTimeMs = -1;
-
-                        // Text in angle brackets is an action for the local serial port and is not
-                        // sent to the source. An unknown bracketed name becomes an "Invalid"
-                        // reply, which fails the compare.
-                        if (command.StartsWith("<") && command.EndsWith(">"))
+                        catch (Exception)
                         {
-                            if (command == "<Read Serial Port>")
-                                mainForm.ReadStringFromSource(out response, out responseTimeMs);
-                            else if (command == "<Clear Serial Port>")
-                            {
-                                try
-                                {
-                                    mainForm.ClearSerialPort();
-                                    response = "<Serial Port Cleared>";
-                                }
-                                catch (Exception)
-                                {
-                                    response = "<Serial Port NOT Cleared - FATAL ERROR>";
-                                    // The port can no longer be trusted, so the whole run is
-                                    // stopped after this row.
-                                    abortTest = true;
-                                }
-                            }
-                            else
-                                response = string.Format("Invalid: {0}", command);
-                        }
-                        else
-                        {
-                            mainForm.ReadStringFromSource(command, out response, out responseTimeMs);
-                        }
-
-                        // Lines starting with "! Error" or "! Warning" are logged and skipped, and
-                        // the next line is read in their place, so only the first other line is
-                        // checked against the expected response.
-                        while (true)
-                        {
-                            if (!response.StartsWith("! Error") && !response.StartsWith("! Warning"))
-                                break;
-
-                            mainForm.LogSourceMessage(true, response);
-                            mainForm.ReadStringFromSource(out response, out responseTimeMs);
-                        }
-
-                        // TrimEnd removes only the dots, so "! Status ..." becomes "! Status "
-                        // with its trailing space, and the reply must start with that text.
-                        if (allowMoreLines)
-                            expectedResponse = expectedResponse.TrimEnd('.');
-
-                        // The compare is always a prefix match, so even an expected response
-                        // without "..." passes when the reply only starts with it.
-                        goodResponse = response.StartsWith(expectedResponse);
-                        // Any time under 50 ms counts as good, including the -1 left when no time
-                        // was measured.
-                        goodResponseTime = responseTimeMs < 50;
-
-                        // The grid belongs to the UI thread, so results are written through
-                        // Invoke. The row counter was already advanced when progress was reported,
-                        // hence row - 1.
-                        Invoke(new MethodInvoker(() =>
-                        {
-                            dataGridView.Rows[row - 1].Cells["Column3"].Value = response;
-                            dataGridView.Rows[row - 1].Cells["Column4"].Value = responseTimeMs;
-                            dataGridView.Rows[row - 1].Cells["Column3"].Style.BackColor = goodResponse ? System.Drawing.Color.LightGreen : System.Drawing.Color.Yellow;
-                            dataGridView.Rows[row - 1].Cells["Column4"].Style.BackColor = goodResponseTime ? System.Drawing.Color.LightGreen : System.Drawing.Color.Yellow;
-
-                            dataGridView.Update();
-                        }));
-
-                        // A failure is recorded only when the row has Abort On Error set. A bad
-                        // reply on any other row is shown only by its yellow cell and does not
-                        // fail the pass.
-                        if (test.AbortOnError && !goodResponse)
-                        {
-                            pass = false;
-                            TestFailure failure = new TestFailure { Command = command, ExpectedResponse = expectedResponse, ActualResponse = response, ResponseMs = responseTimeMs, LineNumber = row, TestNumber = testLoop + 1, Timestamp = DateTime.Now, Duration = testDurationTimer.Elapsed };
-                            testFailures.Add(failure);
-                            // This ends only the current pass. The outer loop goes on to the next
-                            // repeat unless a stop was requested.
+                            failedTests++;
                             break;
                         }
 
-                        Stopwatch sw = new Stopwatch();
-                        sw.Start();
-
-                        // The delay is polled in 1 ms sleeps so that a stop request is noticed
-                        // during a long delay rather than after it.
-                        while (sw.ElapsedMilliseconds < test.DelayMs)
+                        foreach (InterfaceTest test in interfaceTests)
                         {
-                            System.Threading.Thread.Sleep(1);
+                            string command = test.Command;
+                            string expectedResponse = test.ExpectedResponse;
+                            // A trailing "..." marks an expected response that may carry more text
+                            // after the shown prefix; the dots are trimmed off before the compare
+                            // below.
+                            bool allowMoreLines = expectedResponse.EndsWith("...");
+
+                            // The worker spins until the ProgressChanged handler on the UI thread sets
+                            // this flag. At row 0 that handler clears the previous pass's results, so
+                            // the wait keeps the clearing from landing after this pass writes its
+                            // first result.
+                            progressUpdateDone = false;
+                            b.ReportProgress(row++);
+                            do
+                            {
+                            }
+                            while (!progressUpdateDone);
+
+                            response = string.Empty;
+                            responseTimeMs = -1;
+
+                            // Text in angle brackets is an action for the local serial port and is not
+                            // sent to the source. An unknown bracketed name becomes an "Invalid"
+                            // reply, which fails the compare.
+                            if (command.StartsWith("<") && command.EndsWith(">"))
+                            {
+                                if (command == "<Read Serial Port>")
+                                    mainForm.ReadStringFromSource(out response, out responseTimeMs);
+                                else if (command == "<Clear Serial Port>")
+                                {
+                                    try
+                                    {
+                                        mainForm.ClearSerialPort();
+                                        response = "<Serial Port Cleared>";
+                                    }
+                                    catch (Exception)
+                                    {
+                                        response = "<Serial Port NOT Cleared - FATAL ERROR>";
+                                        // The port can no longer be trusted, so the whole run is
+                                        // stopped after this row.
+                                        abortTest = true;
+                                    }
+                                }
+                                else
+                                    response = string.Format("Invalid: {0}", command);
+                            }
+                            else
+                            {
+                                mainForm.ReadStringFromSource(command, out response, out responseTimeMs);
+                            }
+
+                            // Lines starting with "! Error" or "! Warning" are logged and skipped, and
+                            // the next line is read in their place, so only the first other line is
+                            // checked against the expected response.
+                            while (true)
+                            {
+                                if (!response.StartsWith("! Error") && !response.StartsWith("! Warning"))
+                                    break;
+
+                                mainForm.LogSourceMessage(true, response);
+                                mainForm.ReadStringFromSource(out response, out responseTimeMs);
+                            }
+
+                            // TrimEnd removes only the dots, so "! Status ..." becomes "! Status "
+                            // with its trailing space, and the reply must start with that text.
+                            if (allowMoreLines)
+                                expectedResponse = expectedResponse.TrimEnd('.');
+
+                            // The compare is always a prefix match, so even an expected response
+                            // without "..." passes when the reply only starts with it.
+                            goodResponse = response.StartsWith(expectedResponse);
+                            // Any time under 50 ms counts as good, including the -1 left when no time
+                            // was measured.
+                            goodResponseTime = responseTimeMs < 50;
+
+                            // The grid belongs to the UI thread, so results are written through
+                            // Invoke. The row counter was already advanced when progress was reported,
+                            // hence row - 1.
+                            Invoke(new MethodInvoker(() =>
+                            {
+                                dataGridView.Rows[row - 1].Cells["Column3"].Value = response;
+                                dataGridView.Rows[row - 1].Cells["Column4"].Value = responseTimeMs;
+                                dataGridView.Rows[row - 1].Cells["Column3"].Style.BackColor = goodResponse ? System.Drawing.Color.LightGreen : System.Drawing.Color.Yellow;
+                                dataGridView.Rows[row - 1].Cells["Column4"].Style.BackColor = goodResponseTime ? System.Drawing.Color.LightGreen : System.Drawing.Color.Yellow;
+
+                                dataGridView.Update();
+                            }));
+
+                            // A failure is recorded only when the row has Abort On Error set. A bad
+                            // reply on any other row is shown only by its yellow cell and does not
+                            // fail the pass.
+                            if (test.AbortOnError && !goodResponse)
+                            {
+                                pass = false;
+                                TestFailure failure = new TestFailure { Command = command, ExpectedResponse = expectedResponse, ActualResponse = response, ResponseMs = responseTimeMs, LineNumber = row, TestNumber = testLoop + 1, Timestamp = DateTime.Now, Duration = testDurationTimer.Elapsed };
+                                testFailures.Add(failure);
+                                // This ends only the current pass. The outer loop goes on to the next
+                                // repeat unless a stop was requested.
+                                break;
+                            }
+
+                            Stopwatch sw = new Stopwatch();
+                            sw.Start();
+
+                            // The delay is polled in 1 ms sleeps so that a stop request is noticed
+                            // during a long delay rather than after it.
+                            while (sw.ElapsedMilliseconds < test.DelayMs)
+                            {
+                                System.Threading.Thread.Sleep(1);
+                                if (abortTest)
+                                    break;
+                            }
+
                             if (abortTest)
                                 break;
                         }
 
+                        if (pass)
+                            passedTests++;
+                        else
+                            failedTests++;
+
                         if (abortTest)
                             break;
+
+                        testLoop++;
                     }
-
-                    if (pass)
-                        passedTests++;
-                    else
-                        failedTests++;
-
-                    if (abortTest)
-                        break;
-
-                    testLoop++;
                 }
-
-                // -1 is the completion signal. The handler restores the buttons and restarts
-                // source communication even when the run ended early.
-                b.ReportProgress(-1);
+                finally
+                {
+                    // -1 is the completion signal. The handler restores the buttons and restarts
+                    // source communication even when the run ended early or the loop threw.
+                    b.ReportProgress(-1);
+                }
             };
 
             worker.ProgressChanged += delegate (object o, ProgressChangedEventArgs args)

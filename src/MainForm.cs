@@ -235,7 +235,7 @@ namespace TalsaNex
                     if (serialPort.BytesToRead > 0)
                     {
                         char[] buffer = new char[serialPort.BytesToRead];
-                        serialPort.Read(buffer, 0, serialPort.BytesToRead);
+                        serialPort.Read(buffer, 0, buffer.Length);
                         response = new string(buffer);
                         success = true;
                     }
@@ -823,7 +823,7 @@ namespace TalsaNex
             if (ProgramRunning && serialPort.BytesToRead > 0)
             {
                 char[] buffer = new char[serialPort.BytesToRead];
-                serialPort.Read(buffer, 0, serialPort.BytesToRead);
+                serialPort.Read(buffer, 0, buffer.Length);
                 string msg = new string(buffer);
                 if (msg.StartsWith("! "))
                 {
@@ -845,9 +845,10 @@ namespace TalsaNex
             }
             else
             {
-                // A failed status read drops the port object itself. IsSourceAvailable then
-                // returns false, and the next tick rescans all ports through
+                // A failed status read closes and drops the port object itself. IsSourceAvailable
+                // then returns false, and the next tick rescans all ports through
                 // SelectSourceSerialPort, where TestSourceSerialPort builds a new SerialPort.
+                serialPort.Close();
                 serialPort = null;
                 LogSourceMessage(true, "***** DISCONNECTED *****");
                 toolStripConnectionStatus.Text = "Disconnected";

@@ -15,7 +15,11 @@ namespace TalsaNex
         // region.
         Rectangle rectangle = new Rectangle(4, 4, this.ClientSize.Width - 8, this.ClientSize.Height - 8);
         grPath.AddEllipse(rectangle);  
+        Region oldRegion = this.Region;
         this.Region = new Region(grPath);
+        grPath.Dispose();
+        if (oldRegion != null)
+            oldRegion.Dispose();
         base.OnPaint(e);
         e.Graphics.DrawEllipse(blackPen, rectangle);
     }

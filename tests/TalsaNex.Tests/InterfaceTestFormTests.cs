@@ -1,4 +1,5 @@
 using System.Collections;
+using System.Drawing;
 using System.Threading;
 using System.Windows.Forms;
 using Xunit;
@@ -35,7 +36,32 @@ namespace TalsaNex.Tests
             Assert.Equal("Tests failed: 0", Ui.Text(interfaceTestForm, "lblTestsFailed"));
             Assert.StartsWith("! Hello ROM", (string)grid.Rows[0].Cells["Column3"].Value);
             Assert.StartsWith("! Diag1 ", (string)grid.Rows[8].Cells["Column3"].Value);
+            Assert.Equal(Color.White, grid.Rows[9].Cells["Column3"].Style.BackColor);
             Assert.True(mainForm.IsSourceAvailable());
+        }
+
+        [Fact]
+        public void ADelayThatIsNoNumberLeavesTheFormReadyToRun()
+        {
+            grid.Rows[0].Cells["Column5"].Value = "abc";
+            Assert.ThrowsAny<System.Exception>(() => Ui.Click(interfaceTestForm, "RunTest_Click"));
+
+            Assert.False(Ui.Get<bool>(interfaceTestForm, "testRunning"));
+            Assert.True(grid.Enabled);
+            Assert.Equal("Run Test", Ui.Text(interfaceTestForm, "btnRunTest"));
+        }
+
+        [Fact]
+        public void ARunWhoseFormIsGoneStillRestartsPolling()
+        {
+            grid.Rows.Clear();
+            grid.Rows.Add("HELLO", "! Hello", null, null, 500, true);
+            grid.Rows.Add("HELLO", "! Hello", null, null, 100, true);
+            Ui.Click(interfaceTestForm, "RunTest_Click");
+            Ui.PumpUntil(() => Ui.Get<bool>(interfaceTestForm, "progressUpdateDone"));
+            interfaceTestForm.Dispose();
+
+            Ui.PumpUntil(() => Ui.Get<System.Windows.Forms.Timer>(mainForm, "timer").Enabled);
         }
 
         [Fact]

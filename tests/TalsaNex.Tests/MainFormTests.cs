@@ -49,12 +49,14 @@ namespace TalsaNex.Tests
         [Fact]
         public void TickShowsDisconnectedWhenTheSourceIsSilentAndConnectsAgain()
         {
+            var port = Ui.Get<System.IO.Ports.SerialPort>(mainForm, "serialPort");
             Ui.SignalSource("STOP");
             try
             {
                 Ui.Tick(mainForm);
                 Assert.Equal("Disconnected", Ui.Text(mainForm, "toolStripConnectionStatus"));
                 Assert.False(mainForm.IsSourceAvailable());
+                Assert.False(port.IsOpen);
             }
             finally
             {
