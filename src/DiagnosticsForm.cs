@@ -18,7 +18,7 @@ namespace TalsaNex
         /// <summary>
         /// Epoch of 2000-01-01 from which device timestamps are counted.
         /// </summary>
-        DateTime baseDcmDate = new DateTime(2000, 1, 1);
+        DateTime baseDeviceDate = new DateTime(2000, 1, 1);
         MainForm mainForm = null;
 
         private System.Drawing.Printing.PrintDocument printEvents = new System.Drawing.Printing.PrintDocument();
@@ -141,17 +141,17 @@ namespace TalsaNex
             // The timestamp unit is not fixed, so it is read two ways from 2000-01-01: as 4-second
             // ticks and as quarter-second ticks. For 137492, ticks * 4 gives 549968 s, which is
             // 2000-01-07 08:46:08, and ticks / 4 gives 34373 s, which is 2000-01-01 09:32:53.
-            double dicomDatesAdd = timeStamp * 4.0;
-            DateTime timeStampInSeconds = baseDcmDate.AddSeconds(dicomDatesAdd);
-            double notDcmDatesAdd = timeStamp / 4.0;
-            DateTime timeStampInQuarterSeconds = baseDcmDate.AddSeconds(notDcmDatesAdd);
-            TimeSpan interval = DateTime.Now - timeStampInSeconds;
+            double fourSecondTicksAdd = timeStamp * 4.0;
+            DateTime timeStampInFourSeconds = baseDeviceDate.AddSeconds(fourSecondTicksAdd);
+            double quarterSecondTicksAdd = timeStamp / 4.0;
+            DateTime timeStampInQuarterSeconds = baseDeviceDate.AddSeconds(quarterSecondTicksAdd);
+            TimeSpan interval = DateTime.Now - timeStampInFourSeconds;
             TimeSpan interval2 = DateTime.Now - timeStampInQuarterSeconds;
 
             // Whichever reading lies closer to the current clock wins, so the result depends on
             // the PC's date. On a tie, the quarter-second reading is used.
             DateTime eventTime = Math.Abs(interval.TotalDays) < Math.Abs(interval2.TotalDays) ?
-                timeStampInSeconds : timeStampInQuarterSeconds;
+                timeStampInFourSeconds : timeStampInQuarterSeconds;
             // "hh" with "tt" gives a 12-hour clock with an AM/PM marker.
             string timeStampString = eventTime.ToString("yyyy-MM-dd hh:mm:ss tt");
             decodedEvent = String.Format("{0} {1} {2}", stringTokens[1], timeStampString, eventString);
