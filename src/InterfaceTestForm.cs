@@ -511,8 +511,7 @@ namespace TalsaNex
                     // The full grid follows in every case.
                     if (testFailures.Count > 0)
                     {
-                        string header = string.Format("Command\tExpected Response\tActual Response\tResponse Time (ms)\tLine Number\tTest Number\tTimestamp\tRun Duration");
-                        sw.WriteLine(header);
+                        sw.WriteLine("Command\tExpected Response\tActual Response\tResponse Time (ms)\tLine Number\tTest Number\tTimestamp\tRun Duration");
 
                         foreach (TestFailure f in testFailures)
                         {
@@ -533,8 +532,7 @@ namespace TalsaNex
                         }
                     }
 
-                    string tests = string.Format("Command\tExpected Response\tActual Response\tResponse Time (ms)\tDelay (ms)\tAbort On Error");
-                    sw.WriteLine(tests);
+                    sw.WriteLine("Command\tExpected Response\tActual Response\tResponse Time (ms)\tDelay (ms)\tAbort On Error");
 
                     foreach (DataGridViewRow row in dataGridView.Rows)
                     {

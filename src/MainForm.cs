@@ -814,7 +814,7 @@ namespace TalsaNex
         {
             if (!serialPort.IsOpen)
             {
-                LogMessage(string.Format("ReadSourceData() called when serial port is closed!"));
+                LogMessage("ReadSourceData() called when serial port is closed!");
                 return;
             }
 
@@ -1119,7 +1119,7 @@ namespace TalsaNex
             string response;
             // "STATUS" is also ignored because a STATUS reply line can arrive in place of the
             // answer to this command.
-            if (ExecuteSourceCommand(string.Format("XRAY ON"), out response) && response != "! OK" && response != "STATUS")
+            if (ExecuteSourceCommand("XRAY ON", out response) && response != "! OK" && response != "STATUS")
             {
                 SetSystemStatus(response);
             }
@@ -1131,7 +1131,7 @@ namespace TalsaNex
                 return;
 
             string response;
-            ExecuteSourceCommand(string.Format("XRAY OFF"), out response);
+            ExecuteSourceCommand("XRAY OFF", out response);
             btnXRaysOn.BackColor = System.Drawing.SystemColors.Control;
         }
 
