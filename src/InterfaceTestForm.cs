@@ -119,34 +119,15 @@ namespace TalsaNex
 
         void CreateDefaultTests()
         {
-            InterfaceTest it;
-
-            it = new InterfaceTest { Command = "HELLO", ExpectedResponse = "! Hello ROM ..." };
-            interfaceTests.Add(it);
-
-            it = new InterfaceTest { Command = "PARAMETERS", ExpectedResponse = "! Parameters HV ..." };
-            interfaceTests.Add(it);
-
-            it = new InterfaceTest { Command = "STATUS", ExpectedResponse = "! Status ..." };
-            interfaceTests.Add(it);
-
-            it = new InterfaceTest { Command = "KV", ExpectedResponse = "! HV Measured ..." };
-            interfaceTests.Add(it);
-
-            it = new InterfaceTest { Command = "HV", ExpectedResponse = "! HV Measured ..." };
-            interfaceTests.Add(it);
-
-            it = new InterfaceTest { Command = "HV SETTING", ExpectedResponse = "! HV Setting ..." };
-            interfaceTests.Add(it);
-
-            it = new InterfaceTest { Command = "BEAM", ExpectedResponse = "! Beam Measured ..." };
-            interfaceTests.Add(it);
-
-            it = new InterfaceTest { Command = "BEAM SETTING", ExpectedResponse = "! Beam Setting ..." };
-            interfaceTests.Add(it);
-
-            it = new InterfaceTest { Command = "DIAG1", ExpectedResponse = "! Diag1 ..." };
-            interfaceTests.Add(it);
+            interfaceTests.Add(new InterfaceTest { Command = "HELLO", ExpectedResponse = "! Hello ROM ..." });
+            interfaceTests.Add(new InterfaceTest { Command = "PARAMETERS", ExpectedResponse = "! Parameters HV ..." });
+            interfaceTests.Add(new InterfaceTest { Command = "STATUS", ExpectedResponse = "! Status ..." });
+            interfaceTests.Add(new InterfaceTest { Command = "KV", ExpectedResponse = "! HV Measured ..." });
+            interfaceTests.Add(new InterfaceTest { Command = "HV", ExpectedResponse = "! HV Measured ..." });
+            interfaceTests.Add(new InterfaceTest { Command = "HV SETTING", ExpectedResponse = "! HV Setting ..." });
+            interfaceTests.Add(new InterfaceTest { Command = "BEAM", ExpectedResponse = "! Beam Measured ..." });
+            interfaceTests.Add(new InterfaceTest { Command = "BEAM SETTING", ExpectedResponse = "! Beam Setting ..." });
+            interfaceTests.Add(new InterfaceTest { Command = "DIAG1", ExpectedResponse = "! Diag1 ..." });
         }
 
         void UpdateTestGrid()
@@ -200,8 +181,7 @@ namespace TalsaNex
                 bool abortOnError = Convert.ToBoolean(row.Cells["Column6"].Value);
                 int delayMs = Convert.ToInt32(row.Cells["Column5"].Value);
 
-                InterfaceTest it = new InterfaceTest { Command = command, ExpectedResponse = response, DelayMs = delayMs, AbortOnError = abortOnError };
-                interfaceTests.Add(it);
+                interfaceTests.Add(new InterfaceTest { Command = command, ExpectedResponse = response, DelayMs = delayMs, AbortOnError = abortOnError });
             }
 
             EnableControls(false);
@@ -459,8 +439,7 @@ namespace TalsaNex
                         int delay = Convert.ToInt32(fields[2]);
                         bool abort = Convert.ToBoolean(fields[3]);
 
-                        InterfaceTest it = new InterfaceTest { Command = command, ExpectedResponse = response, DelayMs = delay, AbortOnError = abort };
-                        interfaceTests.Add(it);
+                        interfaceTests.Add(new InterfaceTest { Command = command, ExpectedResponse = response, DelayMs = delay, AbortOnError = abort });
                     }
                 }
 
@@ -515,18 +494,9 @@ namespace TalsaNex
 
                         foreach (TestFailure f in testFailures)
                         {
-                            string command = f.Command;
-                            string expectedResponse = f.ExpectedResponse;
-                            string actualResponse = f.ActualResponse;
-                            int responseMs = f.ResponseMs;
-                            int lineNum = f.LineNumber;
-                            int testNum = f.TestNumber;
-                            DateTime ts = f.Timestamp;
-                            TimeSpan du = f.Duration;
-
-                            if (!string.IsNullOrEmpty(command))
+                            if (!string.IsNullOrEmpty(f.Command))
                             {
-                                string s = string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}", command, expectedResponse, actualResponse, responseMs, lineNum, testNum, ts.ToString(), du.ToString());
+                                string s = string.Format("{0}\t{1}\t{2}\t{3}\t{4}\t{5}\t{6}\t{7}", f.Command, f.ExpectedResponse, f.ActualResponse, f.ResponseMs, f.LineNumber, f.TestNumber, f.Timestamp, f.Duration);
                                 sw.WriteLine(s);
                             }
                         }

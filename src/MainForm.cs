@@ -703,10 +703,9 @@ namespace TalsaNex
                     LogMessage(string.Format("Serial port {0} opened", serialPortName));
 
                 // clear the serial port buffers
-                string s = "HELLO";
                 serialPort.DiscardInBuffer();
                 string response;
-                ReadStringFromSource( s, out response );
+                ReadStringFromSource("HELLO", out response);
 
                 if (debugPrint)
                     LogMessage(string.Format("Serial port {0} responded {1}", serialPortName, response));
